@@ -143,9 +143,7 @@ namespace FindHotPhrase
                 string f1 = Path.GetTempPath();
                 // Guarantees a trailing separator so the temp file name can be joined on directly.
                 if (!f1.Substring(f1.Length-1).Equals(@"\")) f1 += @"\";
-                string strE = Path.GetExtension(this.listBox1.Items[iFile].ToString());
-                // The extension check is case-sensitive, so names such as ".PDF" fall through to
-                // the plain-text reader.
+                string strE = Path.GetExtension(this.listBox1.Items[iFile].ToString()).ToLower();
                 if (strE.Equals(".doc") || strE.Equals(".docx") || strE.Equals(".pdf"))
                 {
                     try
