@@ -126,6 +126,7 @@ namespace FindHotPhrase
             }
             this.btnFind.Enabled = false;
             this.txtKeys.ReadOnly = true;
+            this.groupBox1.Enabled = false;  //查找期间文件列表不能改动
             this.Cursor = Cursors.WaitCursor;
             string[] strArr = { "\r\n" };
             //获取用户输入的关键字
@@ -151,14 +152,19 @@ namespace FindHotPhrase
                         if (strE.Equals(".pdf"))
                         {   //读取PDF文档
                             Spire.Pdf.PdfDocument pdf = new Spire.Pdf.PdfDocument();
-                            pdf.LoadFromFile(this.listBox1.Items[iFile].ToString());
                             StringBuilder sb = new StringBuilder();
-                            foreach (Spire.Pdf.PdfPageBase page in pdf.Pages)
+                            try
                             {
-                                sb.Append(page.ExtractText());
+                                pdf.LoadFromFile(this.listBox1.Items[iFile].ToString());
+                                foreach (Spire.Pdf.PdfPageBase page in pdf.Pages)
+                                {
+                                    sb.Append(page.ExtractText());
+                                }
                             }
-                            //结束释放对象资源
-                            pdf.Close();
+                            finally
+                            {   //结束释放对象资源
+                                pdf.Close();
+                            }
                             // Line breaks are removed from PDF text so a phrase wrapped across
                             // lines still matches. Word and text input keep their line breaks.
                             strF = sb.Replace("\r\n", "").ToString();
@@ -255,8 +261,8 @@ namespace FindHotPhrase
                 sWriter.WriteLine("</tr>");
                 for (int i = 0; i < arrKey.Length; i++)
                 {
-                    // Phrases and file names are written into the HTML as they are.
-                    sWriter.Write("<tr><td>" + arrKey[i] + "</td>");
+                    // Phrases are HTML-encoded; file names are written as they are.
+                    sWriter.Write("<tr><td>" + System.Net.WebUtility.HtmlEncode(arrKey[i]) + "</td>");
                     for (int j = 0; j < this.listBox1.Items.Count; j++)
                         sWriter.Write("<td>" + arrResult[i, j].ToString() + "</td>");
                     sWriter.WriteLine("</tr>");
@@ -268,7 +274,7 @@ namespace FindHotPhrase
                 sWriter.Write("<tr><th>文档</th>");
                 for (int i = 0; i < arrKey.Length; i++)
                 {
-                    sWriter.Write("<th>" + arrKey[i] + "</th>");
+                    sWriter.Write("<th>" + System.Net.WebUtility.HtmlEncode(arrKey[i]) + "</th>");
                 }
                 sWriter.WriteLine("</tr>");
                 // After the loop iFile equals the number of list items, so this covers every file.
@@ -289,6 +295,7 @@ namespace FindHotPhrase
             this.Cursor = Cursors.Default;
             this.lblStep.Text = "";
             this.txtKeys.ReadOnly = false;
+            this.groupBox1.Enabled = true;
             MessageBox.Show("查找完成！", "重复内容分析工具", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             // Opens the report with the system's default handler for the file URL.
             System.Diagnostics.Process.Start("file:///" +this.txtRes.Text);

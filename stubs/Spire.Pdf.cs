@@ -26,7 +26,7 @@ namespace Spire.Pdf
 
         public void Close()
         {
-            this.pdf.Dispose();
+            this.pdf?.Dispose();
         }
     }
 

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,6 +48,45 @@ namespace FindHotPhrase.Tests
             Assert.Equal(new[] { "查找内容", "“a.txt”中次数" }, rows[0]);
             Assert.Equal(new[] { "测试", "2" }, rows[1]);
             Assert.Equal(new[] { "test", "1" }, rows[2]);
+        }
+
+        [Fact]
+        public void FileListCannotChangeWhileFinding()
+        {
+            string strDir = Ui.TempDir();
+            string strRes = Path.Combine(strDir, "r.htm");
+            File.WriteAllText(Path.Combine(strDir, "a.txt"), "测试");
+            File.WriteAllText(Path.Combine(strDir, "b.txt"), "test");
+            frmFind frm = Ui.OpenFind();
+            ListBox listBox1 = Ui.Get<ListBox>(frm, "listBox1");
+            listBox1.Items.AddRange(new[] { Path.Combine(strDir, "a.txt"), Path.Combine(strDir, "b.txt") });
+            Ui.Get<TextBox>(frm, "txtRes").Text = strRes;
+            bool bFinding = false;
+            //查找开始后按“移除”
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 1;
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                bFinding = !Ui.Get<Button>(frm, "btnFind").Enabled;
+                listBox1.SelectedIndex = 0;
+                Ui.Get<Button>(frm, "btnRemove").PerformClick();
+            };
+            timer.Start();
+            Thread.Sleep(50);
+            var seen = Ui.Click(frm, "btnFind");
+            timer.Dispose();
+            //查找结束后又能移除
+            listBox1.SelectedIndex = 0;
+            Ui.Get<Button>(frm, "btnRemove").PerformClick();
+            int iLeft = listBox1.Items.Count;
+            Ui.CloseFind(frm);
+            Assert.True(bFinding);
+            Assert.Equal(1, iLeft);
+            Assert.Equal(new[] { "查找完成！" }, seen);
+            var rows = Ui.Report(strRes);
+            Assert.Equal(new[] { "a.txt", "1", "0" }, rows[1]);
+            Assert.Equal(new[] { "b.txt", "0", "1" }, rows[2]);
         }
 
         [Fact]

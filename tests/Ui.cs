@@ -108,13 +108,13 @@ namespace FindHotPhrase.Tests
         }
 
         /// <summary>
-        /// 报告表格的各行单元格
+        /// 报告表格的各行单元格（已解码HTML字符）
         /// </summary>
         public static List<string[]> Report(string strFile)
         {
             return Regex.Matches(System.IO.File.ReadAllText(strFile), "<tr>(.*?)</tr>").Cast<Match>()
                 .Select(m => Regex.Matches(m.Groups[1].Value, "<t[hd]>(.*?)</t[hd]>").Cast<Match>()
-                    .Select(c => c.Groups[1].Value).ToArray()).ToList();
+                    .Select(c => System.Net.WebUtility.HtmlDecode(c.Groups[1].Value)).ToArray()).ToList();
         }
 
         /// <summary>
