@@ -1,6 +1,5 @@
 using System.IO;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -63,7 +62,7 @@ namespace FindHotPhrase.Tests
             Ui.Get<TextBox>(frm, "txtRes").Text = strRes;
             bool bFinding = false;
             //查找开始后按“移除”
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            Timer timer = new Timer();
             timer.Interval = 1;
             timer.Tick += (s, e) =>
             {
@@ -73,7 +72,7 @@ namespace FindHotPhrase.Tests
                 Ui.Get<Button>(frm, "btnRemove").PerformClick();
             };
             timer.Start();
-            Thread.Sleep(50);
+            System.Threading.Thread.Sleep(50);
             var seen = Ui.Click(frm, "btnFind");
             timer.Dispose();
             //查找结束后又能移除
