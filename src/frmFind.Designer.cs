@@ -29,7 +29,7 @@ namespace FindHotPhrase
             this.rbInputFromTextbox = new System.Windows.Forms.RadioButton();
             this.txtRes = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.BtuOutFile = new System.Windows.Forms.Button();
+            this.BtnOutFile = new System.Windows.Forms.Button();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.lblStep = new System.Windows.Forms.Label();
             this.BtnSaveKey = new System.Windows.Forms.Button();
@@ -168,15 +168,15 @@ namespace FindHotPhrase
             this.label2.TabIndex = 17;
             this.label2.Text = "分析结果：";
             // 
-            // BtuOutFile
+            // BtnOutFile
             // 
-            this.BtuOutFile.Location = new System.Drawing.Point(592, 386);
-            this.BtuOutFile.Name = "BtuOutFile";
-            this.BtuOutFile.Size = new System.Drawing.Size(75, 27);
-            this.BtuOutFile.TabIndex = 16;
-            this.BtuOutFile.Text = "保存为...";
-            this.BtuOutFile.UseVisualStyleBackColor = true;
-            this.BtuOutFile.Click += new System.EventHandler(this.BtuOutFile_Click);
+            this.BtnOutFile.Location = new System.Drawing.Point(592, 386);
+            this.BtnOutFile.Name = "BtnOutFile";
+            this.BtnOutFile.Size = new System.Drawing.Size(75, 27);
+            this.BtnOutFile.TabIndex = 16;
+            this.BtnOutFile.Text = "保存为...";
+            this.BtnOutFile.UseVisualStyleBackColor = true;
+            this.BtnOutFile.Click += new System.EventHandler(this.BtnOutFile_Click);
             // 
             // lblStep
             // 
@@ -217,7 +217,7 @@ namespace FindHotPhrase
             this.Controls.Add(this.lblStep);
             this.Controls.Add(this.txtRes);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.BtuOutFile);
+            this.Controls.Add(this.BtnOutFile);
             this.Controls.Add(this.rbInputFromTextbox);
             this.Controls.Add(this.txtKeys);
             this.Controls.Add(this.pnlBottom);
@@ -248,7 +248,7 @@ namespace FindHotPhrase
         private System.Windows.Forms.RadioButton rbInputFromTextbox;
         private System.Windows.Forms.TextBox txtRes;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Button BtuOutFile;
+        private System.Windows.Forms.Button BtnOutFile;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.Label lblStep;
         internal System.Windows.Forms.Button BtnSaveKey;

@@ -121,7 +121,7 @@ namespace FindHotPhrase
             if (this.txtRes.Text.Trim().Equals(""))
             {
                 MessageBox.Show("请先设置重复内容查找统计结果输出保存文件！", "重复内容分析工具", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.BtuOutFile_Click(sender, e);
+                this.BtnOutFile_Click(sender, e);
                 return;
             }
             this.btnFind.Enabled = false;
@@ -379,7 +379,7 @@ namespace FindHotPhrase
             this.fMain.Show();
         }
 
-        private void BtuOutFile_Click(object sender, EventArgs e)
+        private void BtnOutFile_Click(object sender, EventArgs e)
         {
             this.saveFileDialog1.Filter = "html文件(*.htm)|*.htm";
             if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)

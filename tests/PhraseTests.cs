@@ -61,7 +61,7 @@ namespace FindHotPhrase.Tests
         {
             string strFile = Path.Combine(Ui.TempDir(), "r.htm");
             frmFind frm = Ui.OpenFind();
-            Ui.Click(frm, "BtuOutFile", Ui.File(Ui.Get<SaveFileDialog>(frm, "saveFileDialog1"), strFile));
+            Ui.Click(frm, "BtnOutFile", Ui.File(Ui.Get<SaveFileDialog>(frm, "saveFileDialog1"), strFile));
             string strRes = Ui.Get<TextBox>(frm, "txtRes").Text;
             Ui.CloseFind(frm);
             Assert.Equal(strFile, strRes);
