@@ -220,8 +220,8 @@ namespace FindHotPhrase
                 iFinished = 0;
                 for (int i2 = 0; i2 < arrKey.Length; i2++)
                 {
-                    Thread thTtemper = new Thread(new ParameterizedThreadStart(findWork));
-                    thTtemper.Start(i2);
+                    Thread thFind = new Thread(new ParameterizedThreadStart(findWork));
+                    thFind.Start(i2);
                 }
                 // Busy-waits on the UI thread until every worker has reported. Only after that may
                 // strF and iFile move on to the next file.
