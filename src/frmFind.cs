@@ -66,9 +66,9 @@ namespace FindHotPhrase
                 for (int i = 0; i < this.openFileDialog1.FileNames.Length; i++)
                 {
                     // The same path is never added twice.
-                    if (!this.listBox1.Items.Contains(this.openFileDialog1.FileNames[i].ToString()))
+                    if (!this.listBox1.Items.Contains(this.openFileDialog1.FileNames[i]))
                     {
-                        this.listBox1.Items.Add(this.openFileDialog1.FileNames[i].ToString());
+                        this.listBox1.Items.Add(this.openFileDialog1.FileNames[i]);
                     }
                 }
             }
